@@ -51,10 +51,10 @@ namespace ImportToEZWS
             if (result == System.Windows.Forms.DialogResult.OK)
             {
                 importTarget = openFileDialog1.FileName;
+                // goButton_Click takes the database file path from this label's text.
+                chooseImportTargetLabel.Text = importTarget;
+                goButton.Enabled = true;
             }
-            // goButton_Click takes the database file path from this label's text.
-            chooseImportTargetLabel.Text = importTarget;
-            goButton.Enabled = true;
         }
 
         private void goButton_Click(object sender, EventArgs e)
