@@ -82,6 +82,7 @@ namespace ImportToEZWS
             completionButton.Visible = false;
             progressBar1.Visible = false;
             progressLabel.Visible = false;
+            progressLabel.Text = "Working...";
             goButton.Enabled = true;
             chooseImportTargetButton.Enabled = true;
             openFileButton.Enabled = true;

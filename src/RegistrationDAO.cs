@@ -104,21 +104,21 @@ namespace ImportToEZWS
                                                            , reentry
                                                            , pays_fee
                                                            )
-                                                    values ( :competitor_no
-                                                           , :first_name
-                                                           , :last_name
-                                                           , :uspsa_prefix
-                                                           , :uspsa_suffix
-                                                           , :division
-                                                           , :class
-                                                           , :female
-                                                           , :military
-                                                           , :law
-                                                           , :age
-                                                           , :squad_no
-                                                           , :power_factor
-                                                           , :reentry
-                                                           , :pays_fee
+                                                    values ( ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
+                                                           , ?
                                                            );";
 
             using (OdbcConnection connection = new OdbcConnection(connectionString))

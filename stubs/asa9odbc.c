@@ -1,22 +1,19 @@
 /*
  * Stand-in for the "Adaptive Server Anywhere 9.0" ODBC driver and its database engine, which belong
  * to the scoring program and cannot be had here. A match database is a SQLite file: every call goes
- * to Debian's SQLite ODBC driver, which this library links as a needed library. Only two things are
- * translated before they reach it: the DBF= key of the connection string becomes Database=, and each
- * :name parameter marker outside quotes becomes ?, so that SQLite binds by position. UID, PWD and
- * START are passed on and not used; no engine process is started.
+ * to Debian's SQLite ODBC driver, which this library links as a needed library. Only the connection
+ * string is translated before it reaches it: its DBF= key becomes Database=. UID, PWD and START are
+ * passed on and not used; no engine process is started.
  */
 #include <dlfcn.h>
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
-#include <ctype.h>
 #include <sql.h>
 #include <sqlext.h>
 
 typedef SQLRETURN (*DriverConnectFunction)(SQLHDBC, SQLHWND, SQLCHAR *, SQLSMALLINT, SQLCHAR *,
                                            SQLSMALLINT, SQLSMALLINT *, SQLUSMALLINT);
-typedef SQLRETURN (*ExecDirectFunction)(SQLHSTMT, SQLCHAR *, SQLINTEGER);
 
 /* The SQLite driver's own entry point of that name, not this library's. */
 static void *sqliteFunction(const char *name)
@@ -52,41 +49,6 @@ SQLRETURN SQL_API SQLDriverConnect(SQLHDBC hdbc, SQLHWND hwnd, SQLCHAR *connIn, 
     *out = '\0';
     DriverConnectFunction connect = (DriverConnectFunction)sqliteFunction("SQLDriverConnect");
     SQLRETURN result = connect(hdbc, hwnd, (SQLCHAR *)translated, SQL_NTS, connOut, connOutMax, connOutLength, completion);
-    free(translated);
-    return result;
-}
-
-SQLRETURN SQL_API SQLExecDirect(SQLHSTMT hstmt, SQLCHAR *sql, SQLINTEGER sqlLength)
-{
-    size_t length = textLength(sql, sqlLength);
-    char *in = (char *)sql;
-    char *translated = malloc(length + 1);
-    char *out = translated;
-    char quote = 0;
-    for (size_t i = 0; i < length; i++)
-    {
-        if (quote)
-        {
-            quote = in[i] == quote ? 0 : quote;
-        }
-        else if (in[i] == '\'' || in[i] == '"')
-        {
-            quote = in[i];
-        }
-        else if (in[i] == ':' && i + 1 < length && (isalpha((unsigned char)in[i + 1]) || in[i + 1] == '_'))
-        {
-            while (i + 1 < length && (isalnum((unsigned char)in[i + 1]) || in[i + 1] == '_'))
-            {
-                i++;
-            }
-            *out++ = '?';
-            continue;
-        }
-        *out++ = in[i];
-    }
-    *out = '\0';
-    ExecDirectFunction execDirect = (ExecDirectFunction)sqliteFunction("SQLExecDirect");
-    SQLRETURN result = execDirect(hstmt, (SQLCHAR *)translated, SQL_NTS);
     free(translated);
     return result;
 }
